@@ -239,7 +239,4 @@ namespace CmdPrompt
 		public string Content { get; private set; }
 
 	}
-
-	public delegate void ConsoleEventHandler(object sender, ConsoleEventArgs keyArgs);
-
 }

@@ -1,0 +1,1 @@
+driver/DFU_Driver/STM32Bootloader.bat

@@ -1,0 +1,1 @@
+driver/stsw-link009_v3/stlink_winusb_install.bat
