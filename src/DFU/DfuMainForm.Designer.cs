@@ -170,7 +170,7 @@ namespace DFU
         #endregion
 
         private System.Windows.Forms.PictureBox pictureBoxBrand;
-        internal System.Windows.Forms.PictureBox pictureBoxLogo;
+        private System.Windows.Forms.PictureBox pictureBoxLogo;
         private System.Windows.Forms.PictureBox pictureBoxInfo;
         internal System.Windows.Forms.PictureBox pictureBoxUSB;
         internal System.Windows.Forms.Label labelStatus;

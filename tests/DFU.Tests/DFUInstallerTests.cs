@@ -17,10 +17,11 @@ namespace DFU.Tests
             foreach (var script in scripts)
             {
                 // Mono looks the script up under its name with backslashes, then runs it by its path with slashes.
+                var lookedUp = script.Replace('/', '\\');
                 Directory.CreateDirectory(Path.Combine(folder, Path.GetDirectoryName(script)));
                 File.WriteAllText(Path.Combine(folder, script), "#!/bin/sh\ntouch \"$0.ran\"\n");
-                File.Copy(Path.Combine(folder, script), Path.Combine(folder, script.Replace('/', '\\')));
-                Process.Start("chmod", $"+x \"{folder}/{script}\" \"{folder}/{script.Replace('/', '\\')}\"").WaitForExit();
+                File.Copy(Path.Combine(folder, script), Path.Combine(folder, lookedUp));
+                Process.Start("chmod", $"+x \"{folder}/{script}\" \"{folder}/{lookedUp}\"").WaitForExit();
             }
 
             var installer = new DFUInstaller { Context = new InstallContext() };
