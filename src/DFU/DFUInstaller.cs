@@ -21,33 +21,33 @@ namespace DFU
         public override void Commit(IDictionary savedState)
         {
             base.Commit(savedState);
-            var cmdPath = Context.Parameters["assemblypath"];
+            var assemblyPath = Context.Parameters["assemblypath"];
 
             // Keeps the trailing backslash, so the relative script paths can be appended directly.
-            var exePath = cmdPath.Substring(0, cmdPath.LastIndexOf('\\') + 1);
+            var assemblyFolder = assemblyPath.Substring(0, assemblyPath.LastIndexOf('\\') + 1);
 
-            using (var process = new Process())
+            using (var bootloaderProcess = new Process())
             {
-                using (var process1 = new Process())
+                using (var stlinkProcess = new Process())
                 {
-                    process.StartInfo = new ProcessStartInfo(exePath + @"driver\DFU_Driver\STM32Bootloader.bat")
+                    bootloaderProcess.StartInfo = new ProcessStartInfo(assemblyFolder + @"driver\DFU_Driver\STM32Bootloader.bat")
                     {
                         CreateNoWindow = true,
                         UseShellExecute = false
                     };
                     // Both scripts are started before either is awaited, so they run at the same
                     // time; the installer waits for both to finish and ignores their exit codes.
-                    process.Start();
+                    bootloaderProcess.Start();
 
-                    process1.StartInfo = new ProcessStartInfo(exePath + @"driver\stsw-link009_v3\stlink_winusb_install.bat")
+                    stlinkProcess.StartInfo = new ProcessStartInfo(assemblyFolder + @"driver\stsw-link009_v3\stlink_winusb_install.bat")
                     {
                         CreateNoWindow = true,
                         UseShellExecute = false
                     };
-                    process1.Start();
+                    stlinkProcess.Start();
 
-                    process.WaitForExit();
-                    process1.WaitForExit();
+                    bootloaderProcess.WaitForExit();
+                    stlinkProcess.WaitForExit();
                 }
             }
         }
